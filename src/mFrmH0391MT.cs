@@ -780,14 +780,8 @@ namespace H0391MT
                 }
                 else if (wkint25flg == 1)
                 {
-                    // When prices include tax, a supplied taxed retail price sets the flag without
-                    // filling the base retail price, so UKIN keeps its file value or its initial
-                    // value.
-                    if (gobjSiire.mudtSIIRE[0].mintSOUGAKU == 0)
-                    {
-                        gudtSITZM[intline].mdecUKIN = FncTAX_Comp(gudtSITZM[intline].mdecUKINS, false, gudtSITZM[intline].mintBUMON, gudtSITZM[intline].mintTAXKUBN,
-                                gudtSITZM[intline].mintSDATE);
-                    }
+                    gudtSITZM[intline].mdecUKIN = FncTAX_Comp(gudtSITZM[intline].mdecUKINS, false, gudtSITZM[intline].mintBUMON, gudtSITZM[intline].mintTAXKUBN,
+                            gudtSITZM[intline].mintSDATE);
 
                     wkint24flg = 1;
                 }

@@ -1,0 +1,7 @@
+// Stand-in for the maker's NnsTextBox library, which can't be had: a plain TextBox.
+namespace NnsTextBox
+{
+    public class NnsTextBox : System.Windows.Forms.TextBox
+    {
+    }
+}
