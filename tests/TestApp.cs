@@ -18,20 +18,19 @@ namespace H0391MT.Tests
         public static readonly System.Text.Encoding SJIS = System.Text.Encoding.GetEncoding("shift_jis");
         public const string Header = "SDATE,TENPO,KUBN,SIIRE,DENP,GYO,TANTO,BUMON,JAN,KOSU,DKIN,UKIN,DKEI,TAXKUBN,NEBIKI,SORYO";
 
-        public static string Init(string strCsv, Dictionary<string, string> xml = null, Dictionary<string, string> ini = null)
+        public static string Init(string strCsv, Dictionary<string, string> xml = null)
         {
             string dir = Path.Combine(Path.GetTempPath(), "H0391MT_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             File.Copy(Path.Combine(bin, "DB.xml"), Path.Combine(dir, "DB.xml"));
+            File.Copy(Path.Combine(bin, "H0391MT.ini"), Path.Combine(dir, "H0391MT.ini"));
             var doc = XDocument.Load(Path.Combine(bin, "H0391MT.xml"));
             foreach (var kv in xml ?? new Dictionary<string, string>())
             {
                 doc.Root.Element("Xml" + kv.Key).Value = kv.Value;
             }
             doc.Save(Path.Combine(dir, "H0391MT.xml"));
-            File.WriteAllLines(Path.Combine(dir, "H0391MT.ini"), File.ReadAllLines(Path.Combine(bin, "H0391MT.ini"))
-                .Select(l => ini != null && ini.ContainsKey(l.Split('=')[0]) ? l.Split('=')[0] + "=" + ini[l.Split('=')[0]] : l));
             if (strCsv != null)
             {
                 File.WriteAllText(Path.Combine(dir, "SIIRE.csv"), strCsv.Replace("\r\n", "\n"));
