@@ -703,20 +703,20 @@ namespace H0391MT
             }
 
             // 取得出来ないものに上記計算を入れてしまったので修正
-            if (wkint21flg == 0 && wkint27flg == 1)
+            if (wkint21flg == 0 && wkint27flg == 1 && gudtSITZM[intline].mdecKOSU != 0)
             {
                 // 計算されていなくて、22.ケース仕入れ （下代金額）が入っている場合は、割り戻します
                 gudtSITZM[intline].mdecDKIN = gudtSITZM[intline].mdecDKEI / gudtSITZM[intline].mdecKOSU;
                 wkint21flg = 1;
             }
 
-            if (wkint22flg == 0 && wkint28flg == 1)
+            if (wkint22flg == 0 && wkint28flg == 1 && gudtSITZM[intline].mdecKOSU != 0)
             {
                 gudtSITZM[intline].mdecDKINS = gudtSITZM[intline].mdecDKEIS / gudtSITZM[intline].mdecKOSU;
                 wkint22flg = 1;
             }
 
-            if (wkint23flg == 0 && wkint29flg == 1)
+            if (wkint23flg == 0 && wkint29flg == 1 && gudtSITZM[intline].mdecKOSU != 0)
             {
                 gudtSITZM[intline].mdecDKINN = gudtSITZM[intline].mdecDKEIN / gudtSITZM[intline].mdecKOSU;
                 wkint23flg = 1;
@@ -849,19 +849,19 @@ namespace H0391MT
             }
 
             // 取得出来ないものに上記計算を入れてしまったので修正
-            if (wkint24flg == 0 && wkint30flg == 1)
+            if (wkint24flg == 0 && wkint30flg == 1 && gudtSITZM[intline].mdecKOSU != 0)
             {
                 gudtSITZM[intline].mdecUKIN = gudtSITZM[intline].mdecUKEI / gudtSITZM[intline].mdecKOSU;
                 wkint24flg = 1;
             }
 
-            if (wkint25flg == 0 && wkint31flg == 1)
+            if (wkint25flg == 0 && wkint31flg == 1 && gudtSITZM[intline].mdecKOSU != 0)
             {
                 gudtSITZM[intline].mdecUKINS = gudtSITZM[intline].mdecUKEIS / gudtSITZM[intline].mdecKOSU;
                 wkint25flg = 1;
             }
 
-            if (wkint26flg == 0 && wkint32flg == 1)
+            if (wkint26flg == 0 && wkint32flg == 1 && gudtSITZM[intline].mdecKOSU != 0)
             {
                 gudtSITZM[intline].mdecUKINN = gudtSITZM[intline].mdecUKEIN / gudtSITZM[intline].mdecKOSU;
                 wkint26flg = 1;

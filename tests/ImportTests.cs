@@ -107,6 +107,23 @@ namespace H0391MT.Tests
         }
 
         [Fact]
+        public void AmountsOnlyLayout_QuantityZeroTotalLineIsImported()
+        {
+            // 列 11 は読まず、列 12 は売価合計: 単価は金額 ÷ 数量
+            string dir = TestApp.Init("SIIRE\n" + TestApp.Header + "\n"
+                + "20261201,2,1,200,2001,1,10,1,4900000000023,2,0,330,220,0,0,0\n"
+                + "20261201,2,1,200,2001,999,10,1,0,0,0,0,0,0,20,500\n",
+                new Dictionary<string, string> { ["原価"] = "", ["売価"] = "", ["原価合計"] = "13,0,1", ["売価合計"] = "12,0,1" });
+            using (var frm = TestApp.Show())
+            {
+                frm.btnF1.PerformClick();
+                Assert.Equal("0", frm.lblNG_CO.Text);
+            }
+            Assert.Equal(new[] { 110m, 165m }, new[] { "decDKIN", "decUKIN" }.Select(c => TestApp.Dec(TestApp.Table(dir, "SITZM").Rows[0], c)));
+            Assert.Equal(new[] { 20m, 500m }, new[] { "decNEBIKI", "decSORYO" }.Select(c => TestApp.Dec(TestApp.Table(dir, "SITZT").Rows[0], c)));
+        }
+
+        [Fact]
         public void WrongKindLine_StopsWithMessage2AndWritesNothing()
         {
             string dir = TestApp.Init("OTHER\n" + TestApp.Header + "\n" + Good + "\n");
