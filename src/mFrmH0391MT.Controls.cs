@@ -232,6 +232,22 @@ namespace H0391MT
             // 伝票単位に書き込み
             int intSyori_Co = 0;
             string strKey = null;
+            // 既にある伝票は書き込まれず、その明細は登録件数から外す
+            void subSlip_Write()
+            {
+                if (ModH0391MT_Main.gintWriteLine == 0)
+                {
+                    return;
+                }
+                if (FncSITZ_Write())
+                {
+                    intSyori_Co += 1;
+                }
+                else
+                {
+                    ModH0391MT_Main.gintTouroku_Co -= ModH0391MT_Main.gintWriteLine;
+                }
+            }
             SubData_New();
             for (int k = 1; k <= intCount; k++)
             {
@@ -243,10 +259,7 @@ namespace H0391MT
                 string strLineKey = string.Join(",", udt.mintSDATE, udt.mintTENPO, udt.mintKUBN, udt.mintSIIRE, udt.mintDDATE, udt.mintDENP, udt.mintTYOUAI);
                 if (strLineKey != strKey)
                 {
-                    if (ModH0391MT_Main.gintWriteLine > 0 && FncSITZ_Write())
-                    {
-                        intSyori_Co += 1;
-                    }
+                    subSlip_Write();
                     SubData_New();
                     strKey = strLineKey;
                 }
@@ -257,10 +270,7 @@ namespace H0391MT
                 }
                 subSITZT_Set(k);
             }
-            if (ModH0391MT_Main.gintWriteLine > 0 && FncSITZ_Write())
-            {
-                intSyori_Co += 1;
-            }
+            subSlip_Write();
 
             // 正常ファイル・エラーファイル
             var udtLines = ModH0391MT_Main.gudtSITZM.Skip(1).ToArray();

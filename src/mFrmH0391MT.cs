@@ -196,6 +196,8 @@ namespace H0391MT
                     //ＪＡＮＣＤ＜使用＞■ 独自チェック
                     gudtSITZM[intLine].mlngJAN = Conversions.ToLong(Strings.Trim(strData));
                     //-----------------------------------------------------
+                    //前の行の商品単価を残さない
+                    gobjSyohn.mudtSYOHN[0] = new clsMaster.mclsSyohn.SYOHN();
                     // Ｊａｎデータの場合、処理実施
                     if (gudtSITZM[intLine].mlngJAN > 0)
                     {

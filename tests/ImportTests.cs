@@ -26,6 +26,9 @@ namespace H0391MT.Tests
                 Assert.Equal(new[] { "4", "4", "0", "0", "2", "3" },
                     new[] { frm.lblRead_Co, frm.lblOK_Co, frm.lblOKNG_Co, frm.lblNG_CO, frm.lblSyori_Co, frm.lblTouroku_Co }.Select(l => l.Text));
                 Assert.Equal("取込処理が終了しました。", frm.CntFP.lblMsg.Text);
+                // 同じファイルをもう一度: 伝票は既にあり、何も登録されない
+                frm.btnF1.PerformClick();
+                Assert.Equal(new[] { "0", "0" }, new[] { frm.lblSyori_Co.Text, frm.lblTouroku_Co.Text });
             }
             Assert.Equal(lines, File.ReadAllLines(Path.Combine(dir, "SIIRE_OK.csv")));
             Assert.False(File.Exists(Path.Combine(dir, "SIIRE_NG.csv")));
@@ -121,6 +124,22 @@ namespace H0391MT.Tests
             }
             Assert.Equal(new[] { 110m, 165m }, new[] { "decDKIN", "decUKIN" }.Select(c => TestApp.Dec(TestApp.Table(dir, "SITZM").Rows[0], c)));
             Assert.Equal(new[] { 20m, 500m }, new[] { "decNEBIKI", "decSORYO" }.Select(c => TestApp.Dec(TestApp.Table(dir, "SITZT").Rows[0], c)));
+        }
+
+        [Fact]
+        public void MasterPricesLayout_LineWithoutJanTakesNoPricesOfTheLineBefore()
+        {
+            // 単価・金額を読まず、商品マスターの単価を使う
+            string dir = TestApp.Init("SIIRE\n" + TestApp.Header + "\n" + Good + "\n"
+                + "20261201,1,1,100,1001,2,10,1,0,3,0,0,0,0,0,0\n",
+                new Dictionary<string, string> { ["原価"] = "", ["売価"] = "", ["原価合計"] = "" });
+            using (var frm = TestApp.Show())
+            {
+                frm.btnF1.PerformClick();
+            }
+            var m = TestApp.Table(dir, "SITZM").Rows;
+            Assert.Equal(new[] { 1000m, 1500m }, new[] { "decDKEI", "decUKEI" }.Select(c => TestApp.Dec(m[0], c)));
+            Assert.Equal(new[] { 0m, 0m, 0m }, new[] { "decDKIN", "decDKEI", "decUKEI" }.Select(c => TestApp.Dec(m[1], c)));
         }
 
         [Fact]
