@@ -194,24 +194,24 @@ namespace H0391MT
                 {
                     if (strFields.Length < udt項目[intXml].intCol)
                     {
-                        FncFncCSV_Data_Set(k, 90, "");
+                        FncCSV_Data_Set(k, 90, "");
                         break;
                     }
                     string strData = strFields[udt項目[intXml].intCol - 1];
                     try
                     {
-                        FncFncCSV_Data_Set(k, intXml, strData);
+                        FncCSV_Data_Set(k, intXml, strData);
                     }
                     catch (Exception)
                     {
-                        FncFncCSV_Data_Set(k, 91, udt項目[intXml].strName + "(" + strData + ")");
-                        FncFncCSV_Data_Set(k, 92, "");
+                        FncCSV_Data_Set(k, 91, udt項目[intXml].strName + "(" + strData + ")");
+                        FncCSV_Data_Set(k, 92, "");
                     }
                 }
                 if (strFields.Length > intMaxCol)
                 {
-                    FncFncCSV_Data_Set(k, 91, string.Join(",", strFields.Skip(intMaxCol)));
-                    FncFncCSV_Data_Set(k, 92, "");
+                    FncCSV_Data_Set(k, 91, string.Join(",", strFields.Skip(intMaxCol)));
+                    FncCSV_Data_Set(k, 92, "");
                 }
                 if (ModH0391MT_Main.gudtSITZM[k].mintERR != 9)
                 {
@@ -221,8 +221,8 @@ namespace H0391MT
                     }
                     catch (Exception)
                     {
-                        FncFncCSV_Data_Set(k, 91, udt項目[20].strName + "(" + ModH0391MT_Main.gudtSITZM[k].mdecKOSU + ")");
-                        FncFncCSV_Data_Set(k, 92, "");
+                        FncCSV_Data_Set(k, 91, udt項目[20].strName + "(" + ModH0391MT_Main.gudtSITZM[k].mdecKOSU + ")");
+                        FncCSV_Data_Set(k, 92, "");
                     }
                 }
                 CntFP.mcntFPintPbar[1] = k;

@@ -15,7 +15,7 @@ namespace H0391MT
         //  Version2.0 :(87行仕様：店舗属性＋品番属性＋品目属性＋組織属性)
         //  Version3.0 :(92行仕様：店舗属性＋品番属性＋クラスマスター（12属性＝アイテム＋先頭品番＋納品集計＋ドメイン４））
         //**********************************************************
-        private bool FncFncCSV_Data_Set(int intLine, int intXml, string strData)
+        private bool FncCSV_Data_Set(int intLine, int intXml, string strData)
         {
             // The result starts true and is never set false, so every path returns true; errors
             // are reported only through mintERR and mstrErr on the record.
