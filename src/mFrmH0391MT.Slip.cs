@@ -51,7 +51,7 @@ namespace H0391MT
 
 		private void subSITZM_Set(int intLine)
 		{
-			ModH0391MT_Main.gudtM = (clsSITZ.ClsSITZ.Data_M[])Utils.CopyArray((Array)ModH0391MT_Main.gudtM, new clsSITZ.ClsSITZ.Data_M[ModH0391MT_Main.gintWriteLine + 1]);
+			ModH0391MT_Main.gudtM = (clsSITZ.ClsSITZ.Data_M[])Utils.CopyArray(ModH0391MT_Main.gudtM, new clsSITZ.ClsSITZ.Data_M[ModH0391MT_Main.gintWriteLine + 1]);
 
 			// 正常データー（明細）
 			ModH0391MT_Main.gudtM[ModH0391MT_Main.gintWriteLine].intLine = ModH0391MT_Main.gudtSITZM[intLine].mintGYO;
@@ -178,13 +178,11 @@ namespace H0391MT
 
 		private bool FncSITZ_Write()
 		{
-			bool FncSITZ_WriteRet = default(bool);
 			//正常データ書き込み
 			bool blnRet = true;
 			int intMdateIndex = ModH0391MT_Main.gudtM.Length - 1;
 			string strEMsg = "";
 
-			ModH0391MT_Main.gobjSITZ.mudtM = new clsSITZ.ClsSITZ.Data_M[ModH0391MT_Main.gudtM.Length + 1];
 			ModH0391MT_Main.gobjSITZ.mudtM = ModH0391MT_Main.gudtM;
 			ModH0391MT_Main.gobjSITZ.mintM_udt_Max = intMdateIndex;
 			ModH0391MT_Main.gobjSITZ.mudtT = ModH0391MT_Main.gudtT;
@@ -193,15 +191,15 @@ namespace H0391MT
 
 			//項目マスターの担当者取込み使用の時は担当者を取り込む
 			{
-				var withBlock = ModH0391MT_Main.gobjSITZ;
+				var objSITZ = ModH0391MT_Main.gobjSITZ;
 				if (ModH0391MT_Main.gudt項目Data[12].intFlag == 0)
 				{
-					withBlock.gblnUseDataTanto = false;
+					objSITZ.gblnUseDataTanto = false;
 				}
 				else
 				{
-					withBlock.gblnUseDataTanto = true;
-					withBlock.mlngTANTO = withBlock.mudtM[1].lngTANTO;
+					objSITZ.gblnUseDataTanto = true;
+					objSITZ.mlngTANTO = objSITZ.mudtM[1].lngTANTO;
 				}
 			}
 
@@ -213,9 +211,7 @@ namespace H0391MT
 			strEMsg = strEMsg + "仕入先:" + Strings.Format(ModH0391MT_Main.gudtKEY.intSIIRE, "#0") + ",";
 			strEMsg = strEMsg + "伝票番号:" + Strings.Format(ModH0391MT_Main.gudtKEY.intDENP, "#0") + ",";
 
-			FncSITZ_WriteRet = blnRet;
-
-			return FncSITZ_WriteRet;
+			return blnRet;
 		}
 
 		private void SubTAXKIN_Set(int intBUMON, decimal decDKEI)
@@ -224,13 +220,13 @@ namespace H0391MT
 			var objKey = new object[1];
 			var drWork = default(System.Data.DataRow);
 			{
-				var withBlock = ModH0391MT_Main.gobjBumon;
-				withBlock.sub部門_Clear_All();
-				withBlock.mudtBUMON[0].mintKAISYA = ModH0391MT_Main.gintIni会社;
-				withBlock.mudtBUMON[0].mintCD = intBUMON;
-				if (withBlock.fnc部門_get() == true)
+				var objBumon = ModH0391MT_Main.gobjBumon;
+				objBumon.sub部門_Clear_All();
+				objBumon.mudtBUMON[0].mintKAISYA = ModH0391MT_Main.gintIni会社;
+				objBumon.mudtBUMON[0].mintCD = intBUMON;
+				if (objBumon.fnc部門_get() == true)
 				{
-					intTaxNo = withBlock.mudtBUMON[0].mintTAXNO;
+					intTaxNo = objBumon.mudtBUMON[0].mintTAXNO;
 				}
 				else
 				{
@@ -256,13 +252,11 @@ namespace H0391MT
 
 		private decimal FncSITZT_TAX_Comp()
 		{
-			decimal FncSITZT_TAX_CompRet = default(decimal);
 			// TAX計算
 
 			decimal decDKEI;
 			decimal decTAX = 0m;
 
-			decTAX = 0m;
 			foreach (System.Data.DataRow drReadData in ModH0391MT_Main.gdtbTaxWork.Rows)
 			{
 				int intTaxNo = Conversions.ToInteger(drReadData["TAXNO"]);
@@ -270,24 +264,15 @@ namespace H0391MT
 				decTAX = decTAX + FncTAX_CompT(intTaxNo, decDKEI);
 			}
 
-			FncSITZT_TAX_CompRet = decTAX;
-
-			return FncSITZT_TAX_CompRet;
+			return decTAX;
 		}
 
 		private decimal FncTAX_CompT(int intTaxNo, decimal decDKEI)
 		{
-			decimal FncTAX_CompTRet = default(decimal);
-			decimal decRetTAX;
-			decRetTAX = 0m;
-
 			ModH0391MT_Main.gobj共通TAX.mintInKeta = 0;
-			decRetTAX = FncTaxSyori(ModH0391MT_Main.gudtKEY.intS_DATE, intTaxNo, 1, mintHasu, true, decDKEI) - decDKEI;
 
 			// 得られた税額を返却
-			FncTAX_CompTRet = decRetTAX;
-
-			return FncTAX_CompTRet;
+			return FncTaxSyori(ModH0391MT_Main.gudtKEY.intS_DATE, intTaxNo, 1, mintHasu, true, decDKEI) - decDKEI;
 		}
 
 		// 画面初期化
@@ -366,7 +351,6 @@ namespace H0391MT
 
 		private int subPDFFile_Out()
 		{
-			int subPDFFile_OutRet;
 			ModH0391MT_Main.gobjCommDB.mstrCSV_Write_Title = Strings.Replace(Strings.Replace(ModH0391MT_Main.gHeaderTitle, "　", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary), " ", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary) + "ＰＤＦ書出し";
 			ModH0391MT_Main.gobjCommDB.mstrCSV_Write_Path = ModH0391MT_Main.gstrIniPDF_PATH;
 			ModH0391MT_Main.gobjCommDB.mstrCSV_Write_Name = Strings.Replace(Strings.Replace(ModH0391MT_Main.gHeaderTitle, "　", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary), " ", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary) + "_" + ModH0391MT_Main.gstrPGMID + ".PDF";
@@ -378,41 +362,36 @@ namespace H0391MT
 			switch (intStatus)
 			{
 				case 0:
-					clsCommDB.mclsCommDB argobjCommDB = ModH0391MT_Main.gobjCommDB;
-					if (argobjCommDB.FncGET_MSG(29, 29) == true)
+					if (ModH0391MT_Main.gobjCommDB.FncGET_MSG(29, 29) == true)
 					{
-						CntFP.mcntFPstrMsg = argobjCommDB.mstrMsg_1;
+						CntFP.mcntFPstrMsg = ModH0391MT_Main.gobjCommDB.mstrMsg_1;
 					}
 					CntFP.cntsubFP_Disp(5);
 					break;
 				case 1:
-					clsCommDB.mclsCommDB argobjCommDB1 = ModH0391MT_Main.gobjCommDB;
-					if (argobjCommDB1.FncGET_MSG(21, 21) == true)
+					if (ModH0391MT_Main.gobjCommDB.FncGET_MSG(21, 21) == true)
 					{
-						CntFP.mcntFPstrMsg = argobjCommDB1.mstrMsg_1;
+						CntFP.mcntFPstrMsg = ModH0391MT_Main.gobjCommDB.mstrMsg_1;
 					}
 					CntFP.cntsubFP_Disp(5);
 					break;
 				case 2:
-					clsCommDB.mclsCommDB argobjCommDB2 = ModH0391MT_Main.gobjCommDB;
-					if (argobjCommDB2.FncGET_MSG(22, 22) == true)
+					if (ModH0391MT_Main.gobjCommDB.FncGET_MSG(22, 22) == true)
 					{
-						CntFP.mcntFPstrMsg = argobjCommDB2.mstrMsg_1;
+						CntFP.mcntFPstrMsg = ModH0391MT_Main.gobjCommDB.mstrMsg_1;
 					}
 					CntFP.cntsubFP_Disp(5);
 					break;
 				default:
 				case 3:
-					clsCommDB.mclsCommDB argobjCommDB3 = ModH0391MT_Main.gobjCommDB;
-					if (argobjCommDB3.FncGET_MSG(20, 20) == true)
+					if (ModH0391MT_Main.gobjCommDB.FncGET_MSG(20, 20) == true)
 					{
-						CntFP.mcntFPstrMsg = argobjCommDB3.mstrMsg_1;
+						CntFP.mcntFPstrMsg = ModH0391MT_Main.gobjCommDB.mstrMsg_1;
 					}
 					CntFP.cntsubFP_Disp(5);
 					break;
 			}
-			subPDFFile_OutRet = intStatus;
-			return subPDFFile_OutRet;
+			return intStatus;
 		}
 
 

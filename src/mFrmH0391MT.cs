@@ -17,14 +17,10 @@ namespace H0391MT
         //**********************************************************
         private bool FncCSV_Data_Set(int intLine, int intXml, string strData)
         {
-            // The result starts true and is never set false, so every path returns true; errors
-            // are reported only through mintERR and mstrErr on the record.
-            bool functionReturnValue = false;
-            functionReturnValue = true;
-
+            // Every path returns true; errors are reported only through mintERR and mstrErr on
+            // the record.
             int intNULL = 0;
             string strXmlName = "";
-            intNULL = 0;
             // Item numbers 90 and up are control codes, not file columns, so they have no entry in
             // gudt項目Data to read a name or check setting from. For those codes strXmlName stays ""
             // and intNULL stays 0.
@@ -544,7 +540,7 @@ namespace H0391MT
                     gudtSITZM[intLine].mintERR = 9;
                     break;
             }
-            return functionReturnValue;
+            return true;
         }
 
         //下代・上代の単価・金額の計算を行う処理
@@ -568,9 +564,6 @@ namespace H0391MT
             int wkint30flg;
             int wkint31flg;
             int wkint32flg;
-            //
-            int i = 0;
-            //
             wkint21flg = gudt項目Data[21].intFlag;
             wkint22flg = gudt項目Data[22].intFlag;
             wkint23flg = gudt項目Data[23].intFlag;
@@ -590,22 +583,22 @@ namespace H0391MT
             if (gobjSiire.mudtSIIRE[0].mintSOUGAKU == 1)
             {
                 // 総額時 前
-                decDKIN = gobjSyohn.mudtSYOHN[i].mdecDKIN;
-                decDKINS = gobjSyohn.mudtSYOHN[i].mdecDKINS;
-                decDKINN = gobjSyohn.mudtSYOHN[i].mdecDKINS;
-                decUKIN = gobjSyohn.mudtSYOHN[i].mdecUKIN;
-                decUKINS = gobjSyohn.mudtSYOHN[i].mdecUKINS;
-                decUKINN = gobjSyohn.mudtSYOHN[i].mdecUKINS;
+                decDKIN = gobjSyohn.mudtSYOHN[0].mdecDKIN;
+                decDKINS = gobjSyohn.mudtSYOHN[0].mdecDKINS;
+                decDKINN = gobjSyohn.mudtSYOHN[0].mdecDKINS;
+                decUKIN = gobjSyohn.mudtSYOHN[0].mdecUKIN;
+                decUKINS = gobjSyohn.mudtSYOHN[0].mdecUKINS;
+                decUKINN = gobjSyohn.mudtSYOHN[0].mdecUKINS;
             }
             else
             {
                 // 外税時 前
-                decDKIN = gobjSyohn.mudtSYOHN[i].mdecDKIN;
-                decDKINS = gobjSyohn.mudtSYOHN[i].mdecDKINS;
-                decDKINN = gobjSyohn.mudtSYOHN[i].mdecDKIN;
-                decUKIN = gobjSyohn.mudtSYOHN[i].mdecUKIN;
-                decUKINS = gobjSyohn.mudtSYOHN[i].mdecUKINS;
-                decUKINN = gobjSyohn.mudtSYOHN[i].mdecUKIN;
+                decDKIN = gobjSyohn.mudtSYOHN[0].mdecDKIN;
+                decDKINS = gobjSyohn.mudtSYOHN[0].mdecDKINS;
+                decDKINN = gobjSyohn.mudtSYOHN[0].mdecDKIN;
+                decUKIN = gobjSyohn.mudtSYOHN[0].mdecUKIN;
+                decUKINS = gobjSyohn.mudtSYOHN[0].mdecUKINS;
+                decUKINN = gobjSyohn.mudtSYOHN[0].mdecUKIN;
             }
 
 
@@ -928,19 +921,13 @@ namespace H0391MT
         /// </returns>
         private decimal Fnc4Out5in(decimal decSouData, int intHasu, int intKeta)
         {
-            cls共通.mcls4Out5in obj4Out5In;
-            decimal functionReturnValue = default(decimal);
-            functionReturnValue = 0m;
             // This uses the single shared gobj4Out5In instance, whose inputs are overwritten on
-            // each call. Setting the local to null does not release the shared object.
-            obj4Out5In = gobj4Out5In;
-            obj4Out5In.mdecInData = decSouData;
-            obj4Out5In.mintInType = intHasu;
-            obj4Out5In.mintInKETA = intKeta;
-            obj4Out5In.sub4Out5In();
-            functionReturnValue = obj4Out5In.mdecOutData;
-            obj4Out5In = null;
-            return functionReturnValue;
+            // each call.
+            gobj4Out5In.mdecInData = decSouData;
+            gobj4Out5In.mintInType = intHasu;
+            gobj4Out5In.mintInKETA = intKeta;
+            gobj4Out5In.sub4Out5In();
+            return gobj4Out5In.mdecOutData;
         }
 
     }
